@@ -556,6 +556,7 @@ ref int StockWaste
             RegLogin();
 
             WaitLabel.Visible = true;
+            WaitLabel.Refresh();
 
             if (CallMode == 0)
             {
@@ -585,6 +586,7 @@ ref int StockWaste
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString(), "ERROR!");
+                    ErrorNumb = -1;
                 }
 
             }
@@ -613,14 +615,15 @@ ref int StockWaste
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString(), "ERROR!");
+                    ErrorNumb = -1;
                 }
 
             }
 
             WaitLabel.Visible = false;
 
-            // ErrorNumb is reset to 0 by InitVariables before the call. If the call throws, it is
-            // still 0 and the transfer checks below run anyway.
+            // ErrorNumb is reset to 0 by InitVariables before the call. If the call throws, the
+            // catch sets it to -1, so the transfer checks and the lists below are skipped.
             if (ErrorNumb != 0)
             {
                 MessageBox.Show("DLL Error: " + ErrorNumb.ToString(), "DLL ERROR");

@@ -69,7 +69,11 @@ namespace TestOp.Tests
         [Fact]
         public void CallDllCutsTheGroupedInput()
         {
+            bool waitPainted = false;
+            form.Controls["WaitLabel"].Paint += (s, e) => waitPainted = true;
             Click("btnCallDll");
+
+            Assert.True(waitPainted);
 
             Assert.Equal("0", Text("LeftText"));
             Assert.Equal("6", Text("UsedText"));
