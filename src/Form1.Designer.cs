@@ -42,8 +42,8 @@ namespace TestOp
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.LengthText = new System.Windows.Forms.TextBox();
-            this.btnStockLenUp = new System.Windows.Forms.Button();
             this.btnStockLenDown = new System.Windows.Forms.Button();
+            this.btnStockLenUp = new System.Windows.Forms.Button();
             this.Option1 = new System.Windows.Forms.RadioButton();
             this.Option2 = new System.Windows.Forms.RadioButton();
             this.WaitLabel = new System.Windows.Forms.Label();
@@ -168,27 +168,27 @@ namespace TestOp
             this.LengthText.Size = new System.Drawing.Size(57, 20);
             this.LengthText.TabIndex = 13;
             // 
-            // btnStockLenUp
-            // 
-            this.btnStockLenUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnStockLenUp.Location = new System.Drawing.Point(472, 1);
-            this.btnStockLenUp.Name = "btnStockLenUp";
-            this.btnStockLenUp.Size = new System.Drawing.Size(22, 23);
-            this.btnStockLenUp.TabIndex = 14;
-            this.btnStockLenUp.Text = "<";
-            this.btnStockLenUp.UseVisualStyleBackColor = true;
-            this.btnStockLenUp.Click += new System.EventHandler(this.btnStockLenUp_Click);
-            // 
             // btnStockLenDown
             // 
             this.btnStockLenDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnStockLenDown.Location = new System.Drawing.Point(494, 1);
+            this.btnStockLenDown.Location = new System.Drawing.Point(472, 1);
             this.btnStockLenDown.Name = "btnStockLenDown";
             this.btnStockLenDown.Size = new System.Drawing.Size(22, 23);
-            this.btnStockLenDown.TabIndex = 15;
-            this.btnStockLenDown.Text = ">";
+            this.btnStockLenDown.TabIndex = 14;
+            this.btnStockLenDown.Text = "<";
             this.btnStockLenDown.UseVisualStyleBackColor = true;
             this.btnStockLenDown.Click += new System.EventHandler(this.btnStockLenDown_Click);
+            // 
+            // btnStockLenUp
+            // 
+            this.btnStockLenUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnStockLenUp.Location = new System.Drawing.Point(494, 1);
+            this.btnStockLenUp.Name = "btnStockLenUp";
+            this.btnStockLenUp.Size = new System.Drawing.Size(22, 23);
+            this.btnStockLenUp.TabIndex = 15;
+            this.btnStockLenUp.Text = ">";
+            this.btnStockLenUp.UseVisualStyleBackColor = true;
+            this.btnStockLenUp.Click += new System.EventHandler(this.btnStockLenUp_Click);
             // 
             // Option1
             // 
@@ -300,8 +300,8 @@ namespace TestOp
             this.Controls.Add(this.WaitLabel);
             this.Controls.Add(this.Option2);
             this.Controls.Add(this.Option1);
-            this.Controls.Add(this.btnStockLenDown);
             this.Controls.Add(this.btnStockLenUp);
+            this.Controls.Add(this.btnStockLenDown);
             this.Controls.Add(this.LengthText);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.UtilText);
@@ -340,8 +340,8 @@ namespace TestOp
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox LengthText;
-        private System.Windows.Forms.Button btnStockLenUp;
         private System.Windows.Forms.Button btnStockLenDown;
+        private System.Windows.Forms.Button btnStockLenUp;
         private System.Windows.Forms.RadioButton Option1;
         private System.Windows.Forms.RadioButton Option2;
         private System.Windows.Forms.Label WaitLabel;

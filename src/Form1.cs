@@ -51,10 +51,9 @@ namespace TestOp
         }
 
         /// <summary>
-        /// Despite the name, this button (labelled "&lt;") shortens the stock by 10. The result is
-        /// clamped to 200..500.
+        /// This button (labelled "&lt;") shortens the stock by 10, down to 200.
         /// </summary>
-        private void btnStockLenUp_Click(object sender, EventArgs e)
+        private void btnStockLenDown_Click(object sender, EventArgs e)
         {
             StockLthGr1 -= 10;
             if (StockLthGr1 < 200) StockLthGr1 = 200;
@@ -64,7 +63,7 @@ namespace TestOp
         /// <summary>
         /// This button (labelled "&gt;") lengthens the stock by 10, up to 500.
         /// </summary>
-        private void btnStockLenDown_Click(object sender, EventArgs e)
+        private void btnStockLenUp_Click(object sender, EventArgs e)
         {
             StockLthGr1 += 10;
             if (StockLthGr1 > 500) StockLthGr1 = 500;

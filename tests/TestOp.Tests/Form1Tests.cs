@@ -49,13 +49,13 @@ namespace TestOp.Tests
         [Fact]
         public void StockLengthButtonsStepByTenWithinTheirLimits()
         {
-            Click("btnStockLenUp");
-            Assert.Equal("340", Text("LengthText"));
-            Click("btnStockLenUp", 20);
-            Assert.Equal("200", Text("LengthText"));
             Click("btnStockLenDown");
+            Assert.Equal("340", Text("LengthText"));
+            Click("btnStockLenDown", 20);
+            Assert.Equal("200", Text("LengthText"));
+            Click("btnStockLenUp");
             Assert.Equal("210", Text("LengthText"));
-            Click("btnStockLenDown", 40);
+            Click("btnStockLenUp", 40);
             Assert.Equal("500", Text("LengthText"));
         }
 
@@ -101,7 +101,7 @@ namespace TestOp.Tests
         {
             Click("btnCallDll");
             ((RadioButton)form.Controls["Option2"]).Checked = true;
-            Click("btnStockLenUp", 15);
+            Click("btnStockLenDown", 15);
             Click("btnCallDll");
 
             Assert.Equal("0", Text("LeftText"));
